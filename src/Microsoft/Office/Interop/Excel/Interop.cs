@@ -187,6 +187,35 @@ namespace Microsoft.Office.Interop.Excel
 		}
 	}
 
+	[ComImport, Guid("000208DA-0000-0000-C000-000000000046"), TypeIdentifier]
+	public interface Workbook
+	{
+		Sheets Worksheets
+		{
+			[DispId(494)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+
+		[DispId(634), LCIDConversion(1)]
+		void RunAutoMacros([In] XlRunAutoMacro Which);
+	}
+
+	[ComImport, Guid("000208D7-0000-0000-C000-000000000046"), TypeIdentifier]
+	public interface Sheets
+	{
+		/// <summary>
+		/// Index counts from 1, or names the sheet; a worksheet comes back as a _Worksheet.
+		/// </summary>
+		[IndexerName("_Default")]
+		object this[[In, MarshalAs(UnmanagedType.Struct)] object Index]
+		{
+			[DispId(0)]
+			[return: MarshalAs(UnmanagedType.IDispatch)]
+			get;
+		}
+	}
+
 	/// <summary>
 	/// Values are fixed by Excel, not by order: xlAutoOpen is 1 though listed last, so never
 	/// renumber these.
