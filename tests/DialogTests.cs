@@ -11,7 +11,7 @@ namespace MPRouteWriter.Tests
     /// </summary>
     public class DialogTests
     {
-        private readonly string[] args = { FreshStart("Name\tLatitude\tLongitude\nHome\t47.6\t-122.3\nDepot\t47.2\t-122.4\n"), "Home", "Depot" };
+        private readonly string[] args = { FreshStart("Name\tLatitude\tLongitude\nHome\t47.6\t-122.3\nDepot\t47.2\t-122.4\n")[0], "Home", "Depot" };
 
         [Fact]
         public void StartShowsTheSavedSettingsUnderATrialTitle()
@@ -93,12 +93,13 @@ namespace MPRouteWriter.Tests
             Assert.Equal(new[] { 15, 120, 20 }, new[] { pm.RestStopLength, pm.RestStopInterval, pm.WayPointStopLength });
             Assert.Equal(OutputTypeEnum.Excel, pm.OutputType);
 
-            RunMapPoint(args, form =>
+            string printed = Printed(() => RunMapPoint(args, form =>
             {
                 Get<CheckBox>(form, "chOptimize").Checked = false;
                 Get<ComboBox>(form, "comboOutputType").SelectedIndex = 1;
                 Click(form, "buttonCancel");
-            });
+            }));
+            Assert.Equal("", printed);
             pm = new ParameterModel();
             Assert.True(pm.Optimize);
             Assert.Equal(OutputTypeEnum.Excel, pm.OutputType);

@@ -76,14 +76,36 @@ namespace MPRouteWriter.Tests
         }
 
         /// <summary>
-        /// Starts from the dialog's defaults, with a data-set file and its path.
+        /// Starts from the dialog's defaults; returns the paths of the data-set files it writes.
         /// </summary>
-        internal static string FreshStart(string dataSet)
+        internal static string[] FreshStart(params string[] dataSets)
         {
             Registry.CurrentUser.DeleteSubKeyTree("Software\\Ixtetec\\MPRouteWriter", false);
-            string path = Path.Combine(Path.GetTempPath(), "MPRouteWriterTest-" + Guid.NewGuid() + ".txt");
-            File.WriteAllText(path, dataSet);
-            return path;
+            return dataSets.Select(dataSet =>
+            {
+                string path = Path.Combine(Path.GetTempPath(), "MPRouteWriterTest-" + Guid.NewGuid() + ".txt");
+                File.WriteAllText(path, dataSet);
+                return path;
+            }).ToArray();
+        }
+
+        /// <summary>
+        /// What the run printed to standard output.
+        /// </summary>
+        internal static string Printed(Action run)
+        {
+            TextWriter console = Console.Out;
+            StringWriter printed = new StringWriter();
+            Console.SetOut(printed);
+            try
+            {
+                run();
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            return printed.ToString();
         }
     }
 }
