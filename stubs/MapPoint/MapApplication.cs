@@ -51,7 +51,7 @@ namespace MapPointStandIn
         }
 
         public Route ActiveRoute { get; private set; }
-        public DataSets DataSets { get { return new DataSetList(Sets); } }
+        public DataSets DataSets { get { return new ItemList(Sets); } }
 
         /// <summary>
         /// The first pushpin of that name, in the order the data sets were imported.
@@ -178,33 +178,21 @@ namespace MapPointStandIn
         public object Value { get; private set; }
     }
 
-    internal class FieldList : Fields
+    /// <summary>
+    /// A collection that MapPoint hands out to be enumerated: the fields of a record, or the data sets.
+    /// </summary>
+    internal class ItemList : Fields, DataSets
     {
-        private readonly List<Field> myFields;
+        private readonly IEnumerable myItems;
 
-        internal FieldList(List<Field> fields)
+        internal ItemList(IEnumerable items)
         {
-            myFields = fields;
+            myItems = items;
         }
 
         public IEnumerator GetEnumerator()
         {
-            return myFields.GetEnumerator();
-        }
-    }
-
-    internal class DataSetList : DataSets
-    {
-        private readonly List<PushpinSet> mySets;
-
-        internal DataSetList(List<PushpinSet> sets)
-        {
-            mySets = sets;
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return mySets.GetEnumerator();
+            return myItems.GetEnumerator();
         }
     }
 
@@ -235,7 +223,7 @@ namespace MapPointStandIn
         }
 
         public bool EOF { get { return iCurrent >= mySet.Pins.Count; } }
-        public Fields Fields { get { return new FieldList(mySet.Pins[iCurrent].Data); } }
+        public Fields Fields { get { return new ItemList(mySet.Pins[iCurrent].Data); } }
         public bool IsMatched { get { return true; } }
         public Pushpin Pushpin { get { return mySet.Pins[iCurrent]; } }
 
