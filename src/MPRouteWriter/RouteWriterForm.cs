@@ -216,6 +216,7 @@ namespace MPRouteWriter
                 {
                     Help.ShowHelp(this, sHelpFile, HelpNavigator.Topic, "Running_RouteWriter.htm");
                 }
+                myReg.Close();
             }
         } // End of HelpButton event handler
 
