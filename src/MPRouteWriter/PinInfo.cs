@@ -53,15 +53,15 @@ namespace MPRouteWriter
         /// Constructor
         /// </summary>
         /// <param name="nm"></param>
-        /// <param name="loc"></param>
-        /// <param name="k"></param>
-        internal PinInfo(string nm, Pushpin loc, object k)
+        /// <param name="pin"></param>
+        /// <param name="key"></param>
+        internal PinInfo(string nm, Pushpin pin, object key)
         {
             // Name, Pin and Key are set only here. StartPin and EndPin start false and are set
             // later by callers.
             Name = nm;
-            Pin = loc;
-            Key = k;
+            Pin = pin;
+            Key = key;
             StartPin = false;
             EndPin = false;
         }
