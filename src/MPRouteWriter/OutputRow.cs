@@ -147,8 +147,7 @@ namespace MPRouteWriter {
 		private Pushpin FindPin(string nm, Location loc, bool bResolve) {
 			if (! bResolve) {
 				// Everything is on the Active Map; could be very slow
-				Pushpin matchingPin = loc.Application.ActiveMap.FindPushpin(nm);
-				return matchingPin;
+				return loc.Application.ActiveMap.FindPushpin(nm);
 			}
 			// Search all data sets; can only search by name-only, so must then match pins by location
 			Pushpin pinFound = null;

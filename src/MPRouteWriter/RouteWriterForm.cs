@@ -34,9 +34,9 @@ namespace MPRouteWriter
             chOutputRestStops.Checked = myPM.OutputRestStops;
             // These controls accept only 1 to 720, so a stored value of 0 or 721 throws
             // ArgumentOutOfRangeException here.
-            numericRestLength.Value = (decimal) myPM.RestStopLength;
-            numericRestInterval.Value = (decimal) myPM.RestStopInterval;
-            numericStopTime.Value = (decimal) myPM.WayPointStopLength;
+            numericRestLength.Value = myPM.RestStopLength;
+            numericRestInterval.Value = myPM.RestStopInterval;
+            numericStopTime.Value = myPM.WayPointStopLength;
 
             chOptimize.Checked = myPM.Optimize;
             chOutputTimes.Checked = myPM.OutputTime;

@@ -1,6 +1,5 @@
 namespace Microsoft.Office.Interop.Excel
 {
-	using Microsoft.Office.Interop.Excel;
 	using System;
 	using System.Collections;
 	using System.Reflection;
